@@ -1,0 +1,1 @@
+CREATE TABLE AttendanceTbl (Username TEXT, password TEXT, designation TEXT, Date TEXT, SendReq TEXT, Attendance TEXT, intime TEXT, outtime TEXT, totaltime TEXT, statuss TEXT, ReqType TEXT, Findreq TEXT, Name TEXT, EmployeeReqStatus TEXT);

@@ -40,9 +40,7 @@ namespace SelveRa
             c.Parameters.AddWithValue("@username", (object)username ?? DBNull.Value);
             c.Parameters.AddWithValue("@password", (object)password ?? DBNull.Value);
             sqlcon.Open();
-            dr = c.ExecuteReader();
-
-
+            using (dr = c.ExecuteReader(CommandBehavior.CloseConnection))
             if (dr.Read())
             {
                 destination = dr["designation"].ToString();

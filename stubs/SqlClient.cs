@@ -32,13 +32,13 @@ namespace System.Data.SqlClient
             get { return sqlite.Parameters; }
         }
 
-        public SqlDataReader ExecuteReader()
+        public SqlDataReader ExecuteReader(CommandBehavior behavior)
         {
-            return new SqlDataReader(sqlite.ExecuteReader());
+            return new SqlDataReader(sqlite.ExecuteReader(behavior));
         }
     }
 
-    public class SqlDataReader
+    public class SqlDataReader : IDisposable
     {
         SqliteDataReader sqlite;
 
@@ -55,6 +55,11 @@ namespace System.Data.SqlClient
         public object this[string name]
         {
             get { return sqlite[name]; }
+        }
+
+        public void Dispose()
+        {
+            sqlite.Dispose();
         }
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.ServiceModel;
 using SelveRa;
 using Xunit;
@@ -30,6 +31,9 @@ public class ServiceTests
             Assert.Equal("asha", service.login("asha", "pw1", ref designation));
             Assert.Equal("Manager", designation);
         }
+        Process write = Process.Start("sqlite3", "../../../../src/App_Data/SelveRa.db \"update AttendanceTbl set Name=Name\"");
+        write.WaitForExit();
+        Assert.Equal(0, write.ExitCode);
         string none = null;
         Assert.Equal("fdsjkfhsudnnjfskiowew", service.login("asha", "pw2", ref none));
     }

@@ -34,7 +34,7 @@ namespace SelveRa
         }
 
         //* Login using username and password
-        public string login(string username, string password, ref string destination)
+        public string login(string username, string password, ref string designation)
         {
             SqlCommand c = new SqlCommand("select * from AttendanceTbl where Username = @username and password=@password ", sqlcon);
             c.Parameters.AddWithValue("@username", (object)username ?? DBNull.Value);
@@ -43,7 +43,7 @@ namespace SelveRa
             using (dr = c.ExecuteReader(CommandBehavior.CloseConnection))
             if (dr.Read())
             {
-                destination = dr["designation"].ToString();
+                designation = dr["designation"].ToString();
                 
                  return dr["username"].ToString();
             }
